@@ -48,6 +48,7 @@ namespace HttpSender
             String responseHeader = response.Headers.ToString();
             StreamReader stm = GetStreamReader();
             String body = stm.ReadToEnd();
+            response.Close();
             String responseMsg = responseLine + "\r\n"
                                 + responseHeader + "\r\n"
                                 + body;
