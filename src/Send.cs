@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Net;
 using System.IO;
+using System.IO.Compression;
 
 namespace HttpSender
 {
@@ -57,9 +58,18 @@ namespace HttpSender
 
         private StreamReader GetStreamReader()
         {
-            StreamReader stm = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
+            Stream responseStream = response.GetResponseStream();
+            if (response.ContentEncoding.ToLower().Equals("gzip"))
+            {
+                responseStream = new GZipStream(responseStream, CompressionMode.Decompress);
+            }
+            StreamReader stm = new StreamReader(responseStream, Encoding.UTF8);
             try
             {
+                if (response.ContentType.ToLower().Contains("charset="))
+                {
+                    stm = new StreamReader(responseStream, Encoding.GetEncoding(response.CharacterSet));
+                }
                 String encoding = response.Headers["Content-Encoding"];
                 if (!encoding.ToLower().Equals("utf8")) {
                     if (encoding.ToLower().Equals("utf7"))
@@ -163,7 +173,7 @@ namespace HttpSender
                         break;
                     case "Range":
                         String unit = pair.Value.Split('=')[0];
-                        if (pair.Value.Split('=')[1].Contains("-"))
+                        if (pair.Value.Split('=')[1].TrimEnd('-').Contains("-"))
                         {
                             int rangeFrom = Convert.ToInt32(pair.Value.Split('=')[1].Split('-')[0]);
                             int rangeTo = Convert.ToInt32(pair.Value.Split('=')[1].Split('-')[1]);
@@ -171,7 +181,7 @@ namespace HttpSender
                         }
                         else
                         {
-                            int rangeFrom = Convert.ToInt32(pair.Value.Split('=')[1]);
+                            int rangeFrom = Convert.ToInt32(pair.Value.Split('=')[1].TrimEnd('-'));
                             request.AddRange(unit, rangeFrom);
                         }
                         break;

@@ -179,6 +179,10 @@ namespace HttpSender.Tests
                 form.stdUpdateButton.PerformClick();
                 form.sendButton.PerformClick();
                 Assert.Equal("bytes=100-", server.Headers["Range"]);
+                form.stdValueTextBox.Text = "bytes=200-";
+                form.stdUpdateButton.PerformClick();
+                form.sendButton.PerformClick();
+                Assert.Equal("bytes=200-", server.Headers["Range"]);
             }
         }
 
@@ -195,6 +199,11 @@ namespace HttpSender.Tests
                 form.bodyTextBox.Text = "\u00e9t\u00e9";
                 form.sendButton.PerformClick();
                 Assert.Equal(Encoding.UTF32.GetBytes("\u00e9t\u00e9"), server.Body);
+                Assert.EndsWith("\r\nr\u00e9ponse", form.responseTextBox.Text);
+                server.ContentEncoding = "gzip";
+                server.ContentType = "text/plain; charset=iso-8859-1";
+                server.AnswerEncoding = Encoding.GetEncoding("iso-8859-1");
+                form.sendButton.PerformClick();
                 Assert.EndsWith("\r\nr\u00e9ponse", form.responseTextBox.Text);
             }
         }

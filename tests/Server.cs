@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -20,6 +21,7 @@ namespace HttpSender.Tests
         public byte[] Body;
         public int Status = 200;
         public String ContentEncoding;
+        public String ContentType;
         public Encoding AnswerEncoding = Encoding.UTF8;
         public String Answer = "pong";
 
@@ -58,6 +60,16 @@ namespace HttpSender.Tests
                     context.Response.AddHeader("Content-Encoding", ContentEncoding);
                 }
                 byte[] answer = AnswerEncoding.GetBytes(Answer);
+                if (ContentEncoding == "gzip")
+                {
+                    MemoryStream zipped = new MemoryStream();
+                    using (GZipStream zip = new GZipStream(zipped, CompressionMode.Compress))
+                    {
+                        zip.Write(answer, 0, answer.Length);
+                    }
+                    answer = zipped.ToArray();
+                }
+                context.Response.ContentType = ContentType;
                 context.Response.ContentLength64 = answer.Length;
                 context.Response.OutputStream.Write(answer, 0, answer.Length);
                 context.Response.Close();
