@@ -168,14 +168,12 @@ namespace HttpSender
         }
 
         private String GetNewStdHeaderString() {
-            Dictionary<String, String> headers = MyInstance.requestStdHeader.GetHeaders();
-            return GetHeaderString(headers);
+            return GetHeaderString(MyInstance.requestStdHeader.GetHeaders());
         }
 
         private String GetNewExHeaderString()
         {
-            Dictionary<String, String> headers = MyInstance.requestExHeader.GetHeaders();
-            return GetHeaderString(headers);
+            return GetHeaderString(MyInstance.requestExHeader.GetHeaders());
         }
 
         private String GetHeaderString(Dictionary<String, String> headers)
