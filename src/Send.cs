@@ -47,13 +47,11 @@ namespace HttpSender
             String responseLine = "" + response.ProtocolVersion 
                 + " " + response.StatusCode + " " + response.StatusDescription;
             String responseHeader = response.Headers.ToString();
-            StreamReader stm = GetStreamReader();
-            String body = stm.ReadToEnd();
+            String body = GetStreamReader().ReadToEnd();
             response.Close();
-            String responseMsg = responseLine + "\r\n"
+            return responseLine + "\r\n"
                                 + responseHeader + "\r\n"
                                 + body;
-            return responseMsg;
         }
 
         private StreamReader GetStreamReader()
