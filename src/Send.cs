@@ -258,9 +258,9 @@ namespace HttpSender
                 {
                     encodedBody = Encoding.UTF8.GetBytes(body);
                 }
-                Stream requestBody = request.GetRequestStream();
-                requestBody.Write(encodedBody, 0, encodedBody.Length);
-                requestBody.Close();
+                Stream requestStream = request.GetRequestStream();
+                requestStream.Write(encodedBody, 0, encodedBody.Length);
+                requestStream.Close();
             }
         }
     }
